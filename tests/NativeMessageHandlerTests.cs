@@ -17,6 +17,7 @@ public class NativeMessageHandlerTests
 		public readonly List<string> Received = new List<string> ();
 		public readonly List<int> Threads = new List<int> ();
 		public int ReplyTo = -1;
+		public int ThrowOn = -1;
 
 		public void OnNativeMessageReceived (int messageIdentifider, string moduleIdentifier, string[] messageArguments, byte[] binaryData)
 		{
@@ -26,6 +27,8 @@ public class NativeMessageHandlerTests
 			Threads.Add (Thread.CurrentThread.ManagedThreadId);
 			if (messageIdentifider == ReplyTo)
 				NativeMessageHandler.CreateMessage (this, messageIdentifider + 1, moduleIdentifier);
+			if (messageIdentifider == ThrowOn)
+				throw new System.InvalidOperationException ();
 		}
 	}
 
@@ -61,6 +64,22 @@ public class NativeMessageHandlerTests
 
 		NativeMessageHandler.ProcessMessages ();
 		Assert.Equal (new[] { "5 R null null", "6 R null null" }, receiver.Received);
+	}
+
+	[Fact]
+	public void AfterAReceiverThrowsTheRestOfTheBatchIsSentNextInOrderAndNoneTwice ()
+	{
+		var receiver = new Receiver { ThrowOn = 11 };
+		NativeMessageHandler.CreateMessage (receiver, 10, "T");
+		NativeMessageHandler.CreateMessage (receiver, 11, "T");
+		NativeMessageHandler.CreateMessage (receiver, 12, "T");
+
+		Assert.Throws<System.InvalidOperationException> (() => NativeMessageHandler.ProcessMessages ());
+		NativeMessageHandler.CreateMessage (receiver, 13, "T");
+		NativeMessageHandler.ProcessMessages ();
+		NativeMessageHandler.ProcessMessages ();
+
+		Assert.Equal (new[] { "10 T null null", "11 T null null", "12 T null null", "13 T null null" }, receiver.Received);
 	}
 }
 }

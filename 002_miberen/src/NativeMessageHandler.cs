@@ -94,13 +94,24 @@ public static void ProcessMessages()
 		// Iterates without the lock: producers only touch bufferedMessages, so this list is owned
 		// by this thread until the next swap. Calling ProcessMessages from two threads at once
 		// would break that ownership.
-		foreach (NativeMessage message in currentMessages) {
-			message.Send ();
+		int sent = 0;
+		try {
+			foreach (NativeMessage message in currentMessages) {
+				sent++;
+				message.Send ();
+			}
+		} catch {
+			// If a receiver throws, the messages after it go back to the front of the queue and
+			// are sent on the next call; those already sent are not sent again.
+			lock (messageLock) {
+				bufferedMessages.InsertRange (0, currentMessages.GetRange (sent, currentMessages.Count - sent));
+			}
+			currentMessages.Clear ();
+			throw;
 		}
 
 		// Clearing after delivery leaves this list empty, ready to take new messages after the
-		// next swap. If a receiver throws, the clear is skipped and the remaining messages are
-		// sent again on the next call.
+		// next swap.
 		currentMessages.Clear ();
 	}
 #endregion
